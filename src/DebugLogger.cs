@@ -27,7 +27,9 @@ namespace CustomLogger
         {
             // The result picks the default colour for LogColor.None in CheckForNoneColor. It has
             // no effect on whether a message is shown.
-            return Application.platform == RuntimePlatform.WindowsEditor;
+            RuntimePlatform platform = Application.platform;
+            return platform == RuntimePlatform.WindowsEditor || platform == RuntimePlatform.OSXEditor
+                || platform == RuntimePlatform.LinuxEditor;
         }
 
         /// <summary>
@@ -435,7 +437,7 @@ namespace CustomLogger
             else
             {
                // None is the default for every public method, so this choice decides the colour of
-               // most messages. IsEditorNow() is true only for RuntimePlatform.WindowsEditor, and
+               // most messages. IsEditorNow() is true for the Windows, macOS and Linux editors, and
                // every other platform gets DarkOrchid.
                return  IsEditorNow()? LogColor.Silver : LogColor.DarkOrchid;
                

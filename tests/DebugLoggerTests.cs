@@ -42,9 +42,16 @@ namespace CustomLogger.Tests
             Host(true, RuntimePlatform.WindowsEditor);
 
             DebugLogger.Log(this, "hi");
+            string line = "<color=#c0c0c0ff>[CustomLogger.Tests.DebugLoggerTests Log_WritesTypeMethodAndTextInEditorColour]:hi</color>"
+                + Environment.NewLine;
+            Assert.Equal(line, output.ToString());
 
-            Assert.Equal("<color=#c0c0c0ff>[CustomLogger.Tests.DebugLoggerTests Log_WritesTypeMethodAndTextInEditorColour]:hi</color>"
-                + Environment.NewLine, output.ToString());
+            // The macOS and Linux editors get the editor colour too.
+            Host(true, RuntimePlatform.OSXEditor);
+            DebugLogger.Log(this, "hi");
+            Host(true, RuntimePlatform.LinuxEditor);
+            DebugLogger.Log(this, "hi");
+            Assert.Equal(line + line + line, output.ToString());
             Assert.Equal("", error.ToString());
         }
 

@@ -35,6 +35,8 @@ namespace UnityEngine
     public enum RuntimePlatform
     {
         WindowsEditor,
+        OSXEditor,
+        LinuxEditor,
         Player
     }
 
